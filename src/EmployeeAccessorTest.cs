@@ -1,0 +1,101 @@
+using System.Collections.Generic;
+using System.Linq;
+using CalleZa.Linq.LinqSample;
+using Microsoft.VisualStudio.TestTools.UnitTesting;
+
+namespace LinqSample.Test
+{
+    /// <summary>
+    ///This is a test class for EmployeeAccessorTest and is intended
+    ///to contain all EmployeeAccessorTest Unit Tests
+    ///</summary>
+    [TestClass()]
+    public class EmployeeAccessorTest
+    {
+        private TestContext testContextInstance;
+
+        public TestContext TestContext
+        {
+            get
+            {
+                return testContextInstance;
+            }
+            set
+            {
+                testContextInstance = value;
+            }
+        }
+
+        /// <summary>
+        ///A test for EmployeeAccessor Constructor
+        ///</summary>
+        [TestMethod()]
+        public void EmployeeAccessorConstructorTest()
+        {
+            EmployeeAccessor target = new EmployeeAccessor();
+            Assert.Inconclusive("TODO: Implement code to verify target");
+        }
+
+        /// <summary>
+        ///A test for Update
+        ///</summary>
+        [TestMethod()]
+        public void UpdateEmployee()
+        {
+            EmployeeAccessor target = new EmployeeAccessor();            
+            IList<Employee> actual = target.Where(e => e.EmployeeID == 1);
+            if (actual != null && actual.Count > 0)
+            {
+                actual[0].FirstName = "Alex";
+                actual[0].LastName = "Morgan";
+                target.Update(actual[0], true, true);
+            }
+        }
+
+        /// <summary>
+        ///A test for Update
+        ///</summary>
+        [TestMethod()]
+        public void UpdateEmployeeWithAction()
+        {
+            EmployeeAccessor target = new EmployeeAccessor();
+            IList<Employee> actual = target.Where(e => e.EmployeeID == 1);
+            if (actual != null && actual.Count > 0)
+            {
+                target.Update(actual[0], 
+                (e)=> 
+                    {
+                        e.FirstName = "Alex";
+                        e.LastName = "Morgan";
+                    }, true);
+            }
+        }
+
+        /// <summary>
+        ///A test for Delete
+        ///</summary>
+        [TestMethod()]
+        public void DeleteEmployee()
+        {
+            EmployeeAccessor target = new EmployeeAccessor();
+            IList<Employee> actual = target.Where(e => e.EmployeeID == 1);
+            if (actual != null && actual.Count > 0)
+            {
+                target.Delete(actual, true);
+            }
+        }
+
+        /// <summary>
+        ///A test for Delete
+        ///</summary>
+        [TestMethod()]
+        public void DeleteEmployeeWithoutBaseClass()
+        {
+            NorthwindDataContext db = new NorthwindDataContext();
+            var empsQuery = db.Employees.Where(emp => emp.EmployeeID == 1);            
+            Employee employee = empsQuery.SingleOrDefault();
+            db.Employees.DeleteOnSubmit(employee);
+            db.SubmitChanges();
+        }
+    }
+}
