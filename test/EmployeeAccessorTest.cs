@@ -26,6 +26,12 @@ namespace LinqSample.Test
             }
         }
 
+        [TestInitialize()]
+        public void CreateNorthwind()
+        {
+            new NorthwindDataContext().ExecuteCommand(System.IO.File.ReadAllText("Northwind.sql"));
+        }
+
         /// <summary>
         ///A test for EmployeeAccessor Constructor
         ///</summary>
@@ -50,6 +56,7 @@ namespace LinqSample.Test
                 actual[0].LastName = "Morgan";
                 target.Update(actual[0], true, true);
             }
+            Assert.AreEqual("Alex Morgan", target.Where(e => e.EmployeeID == 1).Select(e => e.FirstName + " " + e.LastName).Single());
         }
 
         /// <summary>
@@ -69,6 +76,7 @@ namespace LinqSample.Test
                         e.LastName = "Morgan";
                     }, true);
             }
+            Assert.AreEqual("Alex Morgan", target.Where(e => e.EmployeeID == 1).Select(e => e.FirstName + " " + e.LastName).Single());
         }
 
         /// <summary>
@@ -83,6 +91,7 @@ namespace LinqSample.Test
             {
                 target.Delete(actual, true);
             }
+            Assert.AreEqual(0, target.Where(e => e.EmployeeID == 1).Count);
         }
 
         /// <summary>
@@ -96,6 +105,7 @@ namespace LinqSample.Test
             Employee employee = empsQuery.SingleOrDefault();
             db.Employees.DeleteOnSubmit(employee);
             db.SubmitChanges();
+            Assert.IsNull(new NorthwindDataContext().Employees.SingleOrDefault(emp => emp.EmployeeID == 1));
         }
     }
 }

@@ -1,0 +1,6 @@
+namespace CalleZa.Linq.LinqSample
+{
+    public class EmployeeAccessor : DataAccessor<Employee, NorthwindDataContext>
+    {
+    }
+}
