@@ -10,7 +10,7 @@ namespace CalleZa.Linq.LinqSample
         where TEntity : class
         where TContext : DataContext, new()
     {
-        private readonly TContext context = new TContext();
+        private TContext context = new TContext();
 
         public IList<TEntity> Where(Expression<Func<TEntity, bool>> predicate)
         {
@@ -47,6 +47,7 @@ namespace CalleZa.Linq.LinqSample
             if (submitChanges)
             {
                 context.SubmitChanges();
+                context = new TContext();
             }
         }
     }

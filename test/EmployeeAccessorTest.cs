@@ -55,6 +55,7 @@ namespace LinqSample.Test
                 actual[0].FirstName = "Alex";
                 actual[0].LastName = "Morgan";
                 target.Update(actual[0], true, true);
+                target.Update(target.Where(e => e.EmployeeID == 1)[0], true, true);
             }
             Assert.AreEqual("Alex Morgan", target.Where(e => e.EmployeeID == 1).Select(e => e.FirstName + " " + e.LastName).Single());
         }
